@@ -14,4 +14,25 @@ namespace NoahBSOtherEnd.NOAHBSPatientRecordTransferIntegServer {
             "")]
         int PatientRecordReceive(string NoahLocation, string BusinessSystemUserId, byte[] patientData);
     }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class NoahBusinessPatientRecordTransferIntefaceClient : System.ServiceModel.ClientBase<INoahBusinessPatientRecordTransferInteface>, INoahBusinessPatientRecordTransferInteface {
+        
+        public NoahBusinessPatientRecordTransferIntefaceClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public NoahBusinessPatientRecordTransferIntefaceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public byte[] PatientRecordTransfer(string BusinessSystemPatientId) {
+            return base.Channel.PatientRecordTransfer(BusinessSystemPatientId);
+        }
+        
+        public int PatientRecordReceive(string NoahLocation, string BusinessSystemUserId, byte[] patientData) {
+            return base.Channel.PatientRecordReceive(NoahLocation, BusinessSystemUserId, patientData);
+        }
+    }
 }
