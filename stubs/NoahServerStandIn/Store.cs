@@ -185,9 +185,9 @@ namespace NoahServerStandIn
                 jobs[jobid] = messages;
             }
             Console.WriteLine("DoQuery {0}: {1} record(s)", jobid, messages.Length);
-            // The program calls DoQuery on the thread that also serves its callback: queue only
-            // once the reply has gone.
-            OperationContext.Current.OperationCompleted += (sender, e) => Enqueue(messages);
+            // Sent by the transmitter thread, never within this call: the reply is not held up by
+            // the program's callback.
+            Enqueue(messages);
             return jobid;
         }
 

@@ -32,7 +32,7 @@ namespace NoahBSOtherEnd.Tests
 
         public void Start()
         {
-            string exe = typeof(StandIn).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == "StandIn").Value;
+            string exe = Built("StandIn");
             var listening = new ManualResetEventSlim();
             process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true } };
             process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
@@ -42,6 +42,14 @@ namespace NoahBSOtherEnd.Tests
             {
                 throw new TimeoutException("The stand-in servers did not start");
             }
+        }
+
+        /// <summary>
+        /// Where the build put the stand-in or the program.
+        /// </summary>
+        public static string Built(string name)
+        {
+            return typeof(StandIn).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == name).Value;
         }
 
         public void Stop()
@@ -179,9 +187,12 @@ namespace NoahBSOtherEnd.Tests
             Do(() => ((Button)dialog.AcceptButton).PerformClick());
         }
 
+        /// <summary>
+        /// Presses a button of a dialog without waiting for what it opens.
+        /// </summary>
         public void Click(Form dialog, string button)
         {
-            Do(() => Field<Button>(dialog, button).PerformClick());
+            Form.BeginInvoke(new Action(() => Field<Button>(dialog, button).PerformClick()));
         }
 
         /// <summary>
