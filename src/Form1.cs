@@ -197,6 +197,12 @@ namespace NoahBSOtherEnd
         private void LogDataFromNoah(string noahlocation, string noahuser, string businesssystemuser, int messageid,
           string data)
         {
+            // Mono's service host does not use the UI thread's context: the callback comes on its own thread.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => LogDataFromNoah(noahlocation, noahuser, businesssystemuser, messageid, data)));
+                return;
+            }
             LogDataFromNoah(noahlocation, noahuser, businesssystemuser, messageid, data, ListViewDataDataType.xml);
         }
 

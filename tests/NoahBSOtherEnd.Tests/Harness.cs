@@ -71,6 +71,7 @@ namespace NoahBSOtherEnd.Tests
     {
         public Form1 Form;
         private readonly Thread thread;
+        private int handling;
 
         public App(string location = "localhost")
         {
@@ -123,12 +124,12 @@ namespace NoahBSOtherEnd.Tests
         public void Press(string name)
         {
             object control = Field<object>(name);
-            Form.BeginInvoke(new Action(() =>
+            Handle(() =>
             {
                 var button = control as Button;
                 if (button != null) button.PerformClick();
                 else ((ToolStripItem)control).PerformClick();
-            }));
+            });
         }
 
         /// <summary>
@@ -192,7 +193,26 @@ namespace NoahBSOtherEnd.Tests
         /// </summary>
         public void Click(Form dialog, string button)
         {
-            Form.BeginInvoke(new Action(() => Field<Button>(dialog, button).PerformClick()));
+            Handle(() => Field<Button>(dialog, button).PerformClick());
+        }
+
+        /// <summary>
+        /// Runs a click on the UI thread, counting it until it returns.
+        /// </summary>
+        private void Handle(Action click)
+        {
+            Interlocked.Increment(ref handling);
+            Form.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    click();
+                }
+                finally
+                {
+                    Interlocked.Decrement(ref handling);
+                }
+            }));
         }
 
         /// <summary>
@@ -221,12 +241,19 @@ namespace NoahBSOtherEnd.Tests
 
         public void Dispose()
         {
-            Do(() =>
+            // The window closes only once every click has returned, so that no dialog's loop is left.
+            Until(() =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList()) f.Close();
-            });
+                Do(() =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList()) f.Close();
+                });
+                return handling == 0 ? "" : null;
+            }, "click to return");
             Form.BeginInvoke(new Action(Form.Close));
             thread.Join(30000);
+            // One window a process in the program; here the next test's window listens instead.
+            WebEngine.Instance.DataFromNoah = null;
         }
     }
 
