@@ -21,13 +21,6 @@ namespace NoahBSOtherEnd.Tests
     [Collection("Program")]
     public class JobTests
     {
-        private readonly StandIn standIn;
-
-        public JobTests(StandIn standIn)
-        {
-            this.standIn = standIn;
-        }
-
         [Fact]
         public void Start_OpensWindowWithCallbackServiceAndMachineNameAsLocation()
         {
