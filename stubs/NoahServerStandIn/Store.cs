@@ -94,8 +94,7 @@ namespace NoahServerStandIn
 
         private int Keep(string location, string user, string data)
         {
-            var doc = new XmlDocument();
-            doc.LoadXml(data);
+            var doc = Load(data);
             int count = 0;
             lock (records)
             {
@@ -131,8 +130,7 @@ namespace NoahServerStandIn
 
         private static bool HasName(string bespid, string data, string firstname, string lastname)
         {
-            var doc = new XmlDocument();
-            doc.LoadXml(data);
+            var doc = Load(data);
             var patient = BespidElements(doc).First(e => e.InnerText == bespid).ParentNode;
             return patient["FirstName", PatientNamespace]?.InnerText == firstname
                 && patient["LastName", PatientNamespace]?.InnerText == lastname;
@@ -155,8 +153,7 @@ namespace NoahServerStandIn
                 records.Remove(OldBusinessSystemPatientId);
                 if (!string.IsNullOrEmpty(BusinessSystemPatientId))
                 {
-                    var doc = new XmlDocument();
-                    doc.LoadXml(record.Data);
+                    var doc = Load(record.Data);
                     foreach (var e in BespidElements(doc).Where(e => e.InnerText == OldBusinessSystemPatientId).ToList())
                     {
                         e.InnerText = BusinessSystemPatientId;
@@ -170,8 +167,7 @@ namespace NoahServerStandIn
 
         public string DoQuery(string BusinessSystemUserId, string data)
         {
-            var query = new XmlDocument();
-            query.LoadXml(data);
+            var query = Load(data);
             var bespids = Texts(query, "BESPID", QueryNamespace);
             var types = Texts(query, "DataType", QueryNamespace);
             string jobid = Guid.NewGuid().ToString();
