@@ -170,12 +170,16 @@ namespace NoahServerStandIn
             var query = Load(data);
             var bespids = Texts(query, "BESPID", QueryNamespace);
             var types = Texts(query, "DataType", QueryNamespace);
+            var starts = Texts(query, "StartDate", QueryNamespace).Select(Date).ToList();
+            var ends = Texts(query, "EndDate", QueryNamespace).Select(Date).ToList();
             string jobid = Guid.NewGuid().ToString();
             Message[] messages;
             lock (records)
             {
                 messages = records.Where(r => bespids.Count == 0 || bespids.Contains(r.Key))
                     .Where(r => types.Count == 0 || Texts(Load(r.Value.Data), "TypeOfData", PatientNamespace).Any(types.Contains))
+                    .Where(r => starts.Count + ends.Count == 0 || Texts(Load(r.Value.Data), "ActionDate", PatientNamespace).Select(Date)
+                        .Any(d => starts.All(s => d >= s) && ends.All(e => d <= e)))
                     .Select(r => new Message { JobId = jobid, BusinessUser = BusinessSystemUserId, Bespid = r.Key })
                     .ToArray();
                 jobs[jobid] = messages;
@@ -192,6 +196,11 @@ namespace NoahServerStandIn
             var doc = new XmlDocument();
             doc.LoadXml(data);
             return doc;
+        }
+
+        private static DateTime Date(string text)
+        {
+            return XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.Unspecified);
         }
 
         private static List<string> Texts(XmlDocument doc, string name, string ns)
