@@ -177,10 +177,11 @@ namespace NoahServerStandIn
             lock (records)
             {
                 messages = records.Where(r => bespids.Count == 0 || bespids.Contains(r.Key))
-                    .Where(r => types.Count == 0 || Texts(Load(r.Value.Data), "TypeOfData", PatientNamespace).Any(types.Contains))
-                    .Where(r => starts.Count + ends.Count == 0 || Texts(Load(r.Value.Data), "ActionDate", PatientNamespace).Select(Date)
+                    .Select(r => new { Bespid = r.Key, Doc = Load(r.Value.Data) })
+                    .Where(r => types.Count == 0 || Texts(r.Doc, "TypeOfData", PatientNamespace).Any(types.Contains))
+                    .Where(r => starts.Count + ends.Count == 0 || Texts(r.Doc, "ActionDate", PatientNamespace).Select(Date)
                         .Any(d => starts.All(s => d >= s) && ends.All(e => d <= e)))
-                    .Select(r => new Message { JobId = jobid, BusinessUser = BusinessSystemUserId, Bespid = r.Key })
+                    .Select(r => new Message { JobId = jobid, BusinessUser = BusinessSystemUserId, Bespid = r.Bespid })
                     .ToArray();
                 jobs[jobid] = messages;
             }
