@@ -17,27 +17,22 @@ namespace NoahServerStandIn
     {
         private static Store store;
 
-        private static string Setting(string key, string fallback)
-        {
-            return ConfigurationManager.AppSettings[key] ?? fallback;
-        }
-
         static void Main()
         {
-            store = new Store(Setting("CallbackAddress", "http://localhost:8001/NoahBSOtherEnd"));
+            store = new Store(ConfigurationManager.AppSettings["CallbackAddress"]);
 
             var integration = new ServiceHost(store);
             integration.AddServiceEndpoint(typeof(INoahBusinessIntegrationWebInterface), new BasicHttpBinding(),
-                Setting("IntegrationServerAddress", "http://localhost:8000/NOAHBSIntegServer"));
+                ConfigurationManager.AppSettings["IntegrationServerAddress"]);
             integration.Open();
 
             var recordTransfer = new ServiceHost(store);
             recordTransfer.AddServiceEndpoint(typeof(INoahBusinessPatientRecordTransferInteface), new BasicHttpBinding(),
-                Setting("PatientRecordTransferAddress", "http://localhost:8081/NOAHBSPatientRecordTransferIntegServer"));
+                ConfigurationManager.AppSettings["PatientRecordTransferAddress"]);
             recordTransfer.Open();
 
             // Under Mono the WCF host takes the port on every address, so the listener must too.
-            var start = new Uri(Setting("StartServiceUrl", "http://localhost:8081/NoahWebIntegrationGUIStart"));
+            var start = new Uri(ConfigurationManager.AppSettings["StartServiceUrl"]);
             var listener = new HttpListener();
             listener.Prefixes.Add(string.Format("{0}://+:{1}{2}/", start.Scheme, start.Port, start.AbsolutePath.TrimEnd('/')));
             listener.Start();
