@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
@@ -87,12 +88,24 @@ namespace NoahBSOtherEnd.Tests
 
         public T Get<T>(Func<T> f)
         {
-            return (T)Form.Invoke(f);
+            return (T)Form.EndInvoke(Answered(Form.BeginInvoke(f)));
         }
 
         public void Do(Action a)
         {
-            Form.Invoke(a);
+            Form.EndInvoke(Answered(Form.BeginInvoke(a)));
+        }
+
+        /// <summary>
+        /// A call on the UI thread that does not return in time fails the test rather than holding up the run.
+        /// </summary>
+        private static IAsyncResult Answered(IAsyncResult call)
+        {
+            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30)))
+            {
+                throw new TimeoutException("The window did not answer");
+            }
+            return call;
         }
 
         public T Field<T>(string name)
@@ -227,16 +240,19 @@ namespace NoahBSOtherEnd.Tests
         }
 
         /// <summary>
-        /// Types the path into the open file dialog and presses its Open or Save button.
+        /// Goes to the file's folder in the open file dialog, whatever folder it opened in, types
+        /// the file's name and presses its Open or Save button.
         /// </summary>
         public void ChooseFile(FileDialog dialog, string path)
         {
             Until(() => Get(() => { var f = Field<Form>(dialog, "form"); return f != null && f.Visible ? f : null; }), "file dialog");
             Do(() =>
             {
-                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Field<Button>(dialog, "openSaveButton").PerformClick();
+                object view = Field<object>(dialog, "mwfFileView");
+                view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = Path.GetFileName(path);
             });
+            Handle(() => Field<Button>(dialog, "openSaveButton").PerformClick());
         }
 
         public void Dispose()
