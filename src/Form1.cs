@@ -387,6 +387,7 @@ namespace NoahBSOtherEnd
             }
             catch (Exception ex)
             {
+                log4net.l.log.Error("Form1.IsBespidTobeUpdated: ", ex);
               }
             return ret;
         }
@@ -545,6 +546,9 @@ namespace NoahBSOtherEnd
                 {
                     log4net.l.log.Error("Form1.sendXMLToNoahToolStripMenuItem_Click: ", ex);
                     LogDataToNoah("1", "1", "1", 1, ex.ToString());
+                }
+                finally
+                {
                     if (client != null)
                     {
                         client.Close();
@@ -761,7 +765,7 @@ namespace NoahBSOtherEnd
                                         log4net.l.log.InfoFormat("Form1.thisCallsForAnImageToolStripMenuItem_Click: Calling client.GetImageOfData");
                                     }
 
-                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(str1.GetBuffer()), settingsform.imagehidth,
+                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(str1.ToArray()), settingsform.imagehidth,
                                             settingsform.imagewidth, settingsform.imagedpi, ImageType,
                                             settingsform.imagelocale, settingsform.imagelocale, null);
 
@@ -769,9 +773,11 @@ namespace NoahBSOtherEnd
                                     {
                                         var ba = Convert.FromBase64String(str);
 
-                                        using (var str2 = new MemoryStream(ba))
+                                        var oldimage = pictureBox1.Image;
+                                        pictureBox1.Image = Image.FromStream(new MemoryStream(ba));
+                                        if (oldimage != null)
                                         {
-                                            pictureBox1.Image = Image.FromStream(str2);
+                                            oldimage.Dispose();
                                         }
 
                                         if (!string.IsNullOrWhiteSpace(settingsform.savefilename))
@@ -895,7 +901,7 @@ namespace NoahBSOtherEnd
                                     {
                                         log4net.l.log.InfoFormat("Form1.btnXml2Image_Click (1): Calling client.GetImageOfData");
                                     }
-                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(mstream.GetBuffer()),
+                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(mstream.ToArray()),
                                                            settingsform.imagehidth,
                                                            settingsform.imagewidth,
                                                             settingsform.imagedpi,
@@ -908,9 +914,11 @@ namespace NoahBSOtherEnd
                                     {
                                         var ba= Convert.FromBase64String(str);
 
-                                        using (var str1 = new MemoryStream(ba))
+                                        var oldimage = pictureBox1.Image;
+                                        pictureBox1.Image = Image.FromStream(new MemoryStream(ba));
+                                        if (oldimage != null)
                                         {
-                                            pictureBox1.Image = Image.FromStream(str1);
+                                            oldimage.Dispose();
                                         }
 
                                         if (!string.IsNullOrWhiteSpace(settingsform.savefilename))
@@ -965,7 +973,7 @@ namespace NoahBSOtherEnd
                             doc.Save(str);
                             ImageType = settingsform.imagetype;
 
-                            var S = Convert.ToBase64String(str.GetBuffer());
+                            var S = Convert.ToBase64String(str.ToArray());
 
                             if (log4net.l.log.IsInfoEnabled)
                             {
@@ -980,9 +988,11 @@ namespace NoahBSOtherEnd
                             {
                                 var ba = Convert.FromBase64String(image);
 
-                                using (var str1 = new MemoryStream(ba))
+                                var oldimage = pictureBox1.Image;
+                                pictureBox1.Image = Image.FromStream(new MemoryStream(ba));
+                                if (oldimage != null)
                                 {
-                                    pictureBox1.Image = Image.FromStream(str1);
+                                    oldimage.Dispose();
                                 }
 
                                 if (!string.IsNullOrWhiteSpace(settingsform.savefilename))
@@ -1102,9 +1112,9 @@ namespace NoahBSOtherEnd
 
         private void bntPatientRecordTrans_Click(object sender, EventArgs e)
         {
+            NoahBusinessPatientRecordTransferIntefaceClient prtclient = null;
             try
             {
-                NoahBusinessPatientRecordTransferIntefaceClient prtclient = null;
                 var epa = new EndpointAddress(string.Format(remoteaddressPRT, txtNoahLocation.Text));
                 prtclient = new NoahBusinessPatientRecordTransferIntefaceClient("BasicHttpBinding_INoahBusinessPatientRecordTransferInteface", epa);
                 prtclient = GetPRTClient();
@@ -1137,13 +1147,20 @@ namespace NoahBSOtherEnd
             {
                 MessageBox.Show(this, string.Format("Error: {0}", ex), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                if (prtclient != null)
+                {
+                    prtclient.Close();
+                }
+            }
         }
 
         private void bntSetPR_Click(object sender, EventArgs e)
         {
+            NoahBusinessPatientRecordTransferIntefaceClient prtclient = null;
             try
             {
-                NoahBusinessPatientRecordTransferIntefaceClient prtclient = null;
                 var epa = new EndpointAddress(string.Format(remoteaddressPRT, txtNoahLocation.Text));
                 prtclient = new NoahBusinessPatientRecordTransferIntefaceClient("BasicHttpBinding_INoahBusinessPatientRecordTransferInteface", epa);
                 prtclient = GetPRTClient();
@@ -1166,6 +1183,13 @@ namespace NoahBSOtherEnd
             catch (Exception ex)
             {
                 MessageBox.Show(this, string.Format("Error: {0}", ex), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (prtclient != null)
+                {
+                    prtclient.Close();
+                }
             }
         }
 
@@ -1304,17 +1328,12 @@ namespace NoahBSOtherEnd
                     jsonParam.Add("firstname", firstname);
                     jsonParam.Add("lastname", lastname);
 
-                    StringBuilder jsonuploadripe = new StringBuilder("{\r\n");
-                    jsonuploadripe.Append("  \"firstname\": \"" + firstname + "\",\r\n");
-                    jsonuploadripe.Append("  \"lastname\": \"" + lastname + "\"\r\n");
-                    jsonuploadripe.Append("}");
-
 
 
                     WebClient rsequest = new WebClient();
                     rsequest.Headers[HttpRequestHeader.ContentType] = "application/json";
                     rsequest.Encoding = Encoding.UTF8;
-                    string aresult = rsequest.UploadString(baseUrl, jsonuploadripe.ToString());
+                    string aresult = rsequest.UploadString(baseUrl, jsonParam.ToString());
                     LogDataFromNoah("Get Bespid By patient first and last name", "", "", 0, aresult);
 
 

@@ -162,7 +162,7 @@ namespace NoahBSOtherEnd
       }
       catch (Exception exception)
       {
-        MessageBox.Show(this, exception.ToString(), "Error Request Resend Job");
+        MessageBox.Show(this, exception.ToString(), "Error Request Job Status");
       }
     }
     #endregion

@@ -320,17 +320,24 @@ namespace NoahServerStandIn
         }
 
         /// <summary>
-        /// A renderer is not had here: draws a blank image of the asked size, dpi and type.
+        /// A renderer is not had here: reads the data as XML, then draws a blank image of the asked size, dpi and type.
         /// </summary>
         public string GetImageOfData(int datatypecode, int dataformatcode, string publicdata, int height, int width, int dpi, string imagetype, int regioncode, int languagecode, Property[] additionalProperties)
         {
             try
             {
-                Convert.FromBase64String(publicdata);
+                using (var reader = XmlReader.Create(new MemoryStream(Convert.FromBase64String(publicdata))))
+                {
+                    new XmlDocument().Load(reader);
+                }
             }
             catch (FormatException)
             {
                 throw new FaultException("The public data is not base64");
+            }
+            catch (XmlException ex)
+            {
+                throw new FaultException("The public data is not XML: " + ex.Message);
             }
             var formats = new Dictionary<string, ImageFormat> { { "png", ImageFormat.Png }, { "jpeg", ImageFormat.Jpeg }, { "bmp", ImageFormat.Bmp }, { "gif", ImageFormat.Gif } };
             if (!formats.ContainsKey(imagetype))

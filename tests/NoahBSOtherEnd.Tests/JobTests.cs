@@ -311,6 +311,15 @@ namespace NoahBSOtherEnd.Tests
                     app.Do(() => App.Field<ComboBox>(options, "cbxImageType").SelectedItem = "png");
                     app.Ok(options);
                     AssertImage(app, saved + ".png", ImageFormat.Png, app.Get(() => app.Field<PictureBox>("pictureBox1").Size));
+
+                    // An audiogram file without the NOAHDataExchange wrapper.
+                    File.WriteAllText(file, "<aud:Audiogram xmlns:aud=\"http://www.himsa.com/Measurement/Audiogram\"><aud:Tone>1</aud:Tone></aud:Audiogram>");
+                    File.Delete(saved + ".png");
+                    app.Do(() => app.Field<PictureBox>("pictureBox1").Image = null);
+                    app.Press("btnXml2Image");
+                    app.ChooseFile(app.Field<OpenFileDialog>("openFileDialog1"), file);
+                    app.Ok(app.Dialog<ThatCallsForAnImageOptionsForm>());
+                    AssertImage(app, saved + ".png", ImageFormat.Png, app.Get(() => app.Field<PictureBox>("pictureBox1").Size));
                 }
             }
             finally
@@ -401,12 +410,12 @@ namespace NoahBSOtherEnd.Tests
             using (var app = new App())
             {
                 string bespid = NewBespid(), last = NewBespid();
-                Keep(Patient(bespid, "Ann", last));
+                Keep(Patient(bespid, "Ann \"Annie\"", last));
                 app.Press("bntGetBespidFromPatient");
                 var form = app.Dialog<FirstLastname>();
                 app.Do(() =>
                 {
-                    App.Field<TextBox>(form, "textBox1").Text = "Ann";
+                    App.Field<TextBox>(form, "textBox1").Text = "Ann \"Annie\"";
                     App.Field<TextBox>(form, "textBox2").Text = last;
                 });
                 app.Ok(form);
