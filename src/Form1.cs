@@ -712,7 +712,7 @@ namespace NoahBSOtherEnd
                     nameSpace.AddNamespace("aud", "http://www.himsa.com/Measurement/Audiogram");
 
                     var settingsform = new ThatCallsForAnImageOptionsForm();
-                    settingsform.imagehidth = pictureBox1.Height;
+                    settingsform.imageheight = pictureBox1.Height;
                     settingsform.imagewidth = pictureBox1.Width;
 
                     settingsform.imagetype = ImageType;
@@ -765,7 +765,7 @@ namespace NoahBSOtherEnd
                                         log4net.l.log.InfoFormat("Form1.thisCallsForAnImageToolStripMenuItem_Click: Calling client.GetImageOfData");
                                     }
 
-                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(str1.ToArray()), settingsform.imagehidth,
+                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(str1.ToArray()), settingsform.imageheight,
                                             settingsform.imagewidth, settingsform.imagedpi, ImageType,
                                             settingsform.imagelocale, settingsform.imagelocale, null);
 
@@ -840,7 +840,7 @@ namespace NoahBSOtherEnd
                 }
 
                 var settingsform = new ThatCallsForAnImageOptionsForm();
-                settingsform.imagehidth = pictureBox1.Height;
+                settingsform.imageheight = pictureBox1.Height;
                 settingsform.imagewidth = pictureBox1.Width;
                 settingsform.imagetype = ImageType;
 
@@ -902,7 +902,7 @@ namespace NoahBSOtherEnd
                                         log4net.l.log.InfoFormat("Form1.btnXml2Image_Click (1): Calling client.GetImageOfData");
                                     }
                                     string str = client.GetImageOfData(1, 500, Convert.ToBase64String(mstream.ToArray()),
-                                                           settingsform.imagehidth,
+                                                           settingsform.imageheight,
                                                            settingsform.imagewidth,
                                                             settingsform.imagedpi,
                                                            ImageType,
@@ -980,7 +980,7 @@ namespace NoahBSOtherEnd
                                 log4net.l.log.InfoFormat("Form1.btnXml2Image_Click (2): Calling client.GetImageOfData");
                             }
 
-                            string image = client.GetImageOfData(1, 500, S, settingsform.imagehidth, settingsform.imagewidth,
+                            string image = client.GetImageOfData(1, 500, S, settingsform.imageheight, settingsform.imagewidth,
                                 settingsform.imagedpi, ImageType,
                                 settingsform.imagelocale, settingsform.imagelocale, null);
 

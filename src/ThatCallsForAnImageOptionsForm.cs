@@ -11,7 +11,7 @@ namespace NoahBSOtherEnd
     /// </summary>
     public class ThatCallsForAnImageOptionsForm : Form
     {
-        public int imagehidth;
+        public int imageheight;
         public int imagewidth;
         public int imagedpi = 96;
         public int imagelocale = 1033;
@@ -41,7 +41,7 @@ namespace NoahBSOtherEnd
 
         private void ThatCallsForAnImageOptionsForm_Load(object sender, EventArgs e)
         {
-            numHeight.Value = imagehidth;
+            numHeight.Value = imageheight;
             numWidth.Value = imagewidth;
             numDpi.Value = imagedpi;
             numLocale.Value = imagelocale;
@@ -51,7 +51,7 @@ namespace NoahBSOtherEnd
 
         private void OkBtn_Click(object sender, EventArgs e)
         {
-            imagehidth = (int)numHeight.Value;
+            imageheight = (int)numHeight.Value;
             imagewidth = (int)numWidth.Value;
             imagedpi = (int)numDpi.Value;
             imagelocale = (int)numLocale.Value;
