@@ -220,10 +220,10 @@ namespace NoahBSOtherEnd
                 listViewItem.SubItems.Add(noahuser);
                 listViewItem.SubItems.Add(businesssystemuser);
 
-                var xx = listViewItem.SubItems.Add(data);
+                var dataSubItem = listViewItem.SubItems.Add(data);
                 if (bValidatedOk == false)
                 {
-                    xx.BackColor = Color.Red;
+                    dataSubItem.BackColor = Color.Red;
                 }
                 listViewItem.ToolTipText = GetToolTipText(data);
                 listView1.Items.Add(listViewItem);
@@ -286,15 +286,15 @@ namespace NoahBSOtherEnd
                             listViewItem.SubItems.Add(noahlocation);
                             listViewItem.SubItems.Add(noahuser);
                             listViewItem.SubItems.Add(businesssystemuser);
-                            var xx = listViewItem.SubItems.Add(data);
+                            var dataSubItem = listViewItem.SubItems.Add(data);
                             if (bValidatedOk == false)
                             {
-                                xx.BackColor = Color.Red;
+                                dataSubItem.BackColor = Color.Red;
                             }
                             listViewItem.ToolTipText = GetToolTipText(data);
                             listView1.Items.Add(listViewItem);
 
-                            log4net.l.log.InfoFormat("Form1.button1_Click_2: Calling client.PatientUpdate");
+                            log4net.l.log.InfoFormat("Form1.ResetExsistingBespids: Calling client.PatientUpdate");
 
                             client.PatientUpdate(bespid, string.Empty);
                             LogDataToNoahAutoPatientUpdate(noahlocation, noahuser, businesssystemuser, 1,
@@ -311,7 +311,7 @@ namespace NoahBSOtherEnd
                 }
                 catch (Exception ex)
                 {
-                    log4net.l.log.Error("Form1.button1_Click_2: ", ex);
+                    log4net.l.log.Error("Form1.ResetExsistingBespids: ", ex);
                     LogDataToNoah(noahlocation, noahuser, businesssystemuser, 1, ex.ToString());
                 }
             }
@@ -352,8 +352,8 @@ namespace NoahBSOtherEnd
                                 {
                                     var BESPID =  GetElementData(nodePatient, "//pt:BackEndSystemPatientId", nameSpace);
 
-                                    var fxx = bespids.Find(item =>item == BESPID);
-                                    if (fxx == BESPID)
+                                    var found = bespids.Find(item =>item == BESPID);
+                                    if (found == BESPID)
                                     {
                                         return false;
                                     }
@@ -368,8 +368,8 @@ namespace NoahBSOtherEnd
 
                                     if (BESPID.Length > 4)
                                     {
-                                        string subbypid = BESPID.Substring(0, 4);
-                                        if ("NOAH" == subbypid.ToUpper())
+                                        string prefix = BESPID.Substring(0, 4);
+                                        if ("NOAH" == prefix.ToUpper())
                                         {
                                             return false;
                                         }
@@ -461,8 +461,8 @@ namespace NoahBSOtherEnd
         {
             if (listView1.SelectedItems.Count == 1)
             {
-                string fff = XmlBeautifier(listView1.SelectedItems[0].SubItems[4].Text);
-                Clipboard.SetData(DataFormats.StringFormat, fff);
+                string xml = XmlBeautifier(listView1.SelectedItems[0].SubItems[4].Text);
+                Clipboard.SetData(DataFormats.StringFormat, xml);
             }
         }
 
@@ -744,9 +744,9 @@ namespace NoahBSOtherEnd
                             var xmldecl = doc2.CreateXmlDeclaration("1.0", null, null);
 
                             var node = xn.FirstChild;
-                            var doc3 = doc2.ImportNode(node, true);
+                            var imported = doc2.ImportNode(node, true);
 
-                            doc2.AppendChild(doc3);
+                            doc2.AppendChild(imported);
                             doc2.InsertBefore(xmldecl, doc2.DocumentElement);
 
                             NoahBusinessIntegrationWebInterfaceClient client = null;
@@ -755,9 +755,9 @@ namespace NoahBSOtherEnd
                             {
                                 Cursor = Cursors.WaitCursor;
                                 client = GetWIClient();
-                                using (var str1 = new MemoryStream())
+                                using (var mstream = new MemoryStream())
                                 {
-                                    doc2.Save(str1);
+                                    doc2.Save(mstream);
                                     ImageType = settingsform.imagetype;
 
                                 if (log4net.l.log.IsInfoEnabled)
@@ -765,7 +765,7 @@ namespace NoahBSOtherEnd
                                         log4net.l.log.InfoFormat("Form1.thisCallsForAnImageToolStripMenuItem_Click: Calling client.GetImageOfData");
                                     }
 
-                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(str1.ToArray()), settingsform.imageheight,
+                                    string str = client.GetImageOfData(1, 500, Convert.ToBase64String(mstream.ToArray()), settingsform.imageheight,
                                             settingsform.imagewidth, settingsform.imagedpi, ImageType,
                                             settingsform.imagelocale, settingsform.imagelocale, null);
 
@@ -882,9 +882,9 @@ namespace NoahBSOtherEnd
                             var xmldecl = doc2.CreateXmlDeclaration("1.0", null, null);
 
                             var node = xn.FirstChild;
-                            var doc3 = doc2.ImportNode(node, true);
+                            var imported = doc2.ImportNode(node, true);
 
-                            doc2.AppendChild(doc3);
+                            doc2.AppendChild(imported);
                             doc2.InsertBefore(xmldecl, doc2.DocumentElement);
 
                             NoahBusinessIntegrationWebInterfaceClient client = null;
@@ -968,19 +968,19 @@ namespace NoahBSOtherEnd
                         {
                             log4net.l.log.InfoFormat("Form1.btnXml2Image_Click");
                         }
-                        using (var str = new MemoryStream())
+                        using (var mstream = new MemoryStream())
                         {
-                            doc.Save(str);
+                            doc.Save(mstream);
                             ImageType = settingsform.imagetype;
 
-                            var S = Convert.ToBase64String(str.ToArray());
+                            var base64Data = Convert.ToBase64String(mstream.ToArray());
 
                             if (log4net.l.log.IsInfoEnabled)
                             {
                                 log4net.l.log.InfoFormat("Form1.btnXml2Image_Click (2): Calling client.GetImageOfData");
                             }
 
-                            string image = client.GetImageOfData(1, 500, S, settingsform.imageheight, settingsform.imagewidth,
+                            string image = client.GetImageOfData(1, 500, base64Data, settingsform.imageheight, settingsform.imagewidth,
                                 settingsform.imagedpi, ImageType,
                                 settingsform.imagelocale, settingsform.imagelocale, null);
 
@@ -1057,7 +1057,7 @@ namespace NoahBSOtherEnd
 
         private string GetToolTipText(string data)
         {
-            string sttt = string.Empty;
+            string tooltip = string.Empty;
             try
             {
                 string firstname = string.Empty;
@@ -1099,15 +1099,15 @@ namespace NoahBSOtherEnd
 
                 if(!string.IsNullOrEmpty(firstname) || !string.IsNullOrEmpty(lastname)|| !string.IsNullOrEmpty(typeofdata) ||  !string.IsNullOrEmpty(datetime))
                 {
-                    sttt = string.Format("FirstName {0}, LastName {1}{2}TypeOfData {3}, ActionDate {4}",
+                    tooltip = string.Format("FirstName {0}, LastName {1}{2}TypeOfData {3}, ActionDate {4}",
                         firstname, lastname, Environment.NewLine, typeofdata, datetime);
                 }
             }
             catch (Exception ex)
             {
-                log4net.l.log.Error("Form1.viewDataToolStripMenuItem_Click: ", ex);
+                log4net.l.log.Error("Form1.GetToolTipText: ", ex);
             }
-            return sttt;
+            return tooltip;
         }
 
         private void bntPatientRecordTrans_Click(object sender, EventArgs e)
@@ -1134,8 +1134,8 @@ namespace NoahBSOtherEnd
                     data = str;
 
                     var doc = new XmlDocument();
-                    var m_mstream = new MemoryStream(str);
-                    doc.Load(m_mstream);
+                    var mstream = new MemoryStream(str);
+                    doc.Load(mstream);
                     LogDataToNoahImport(txtNoahLocation.Text, bestext, bestext, 1, doc.InnerXml);
                 }
                 else
@@ -1330,10 +1330,10 @@ namespace NoahBSOtherEnd
 
 
 
-                    WebClient rsequest = new WebClient();
-                    rsequest.Headers[HttpRequestHeader.ContentType] = "application/json";
-                    rsequest.Encoding = Encoding.UTF8;
-                    string aresult = rsequest.UploadString(baseUrl, jsonParam.ToString());
+                    WebClient webClient = new WebClient();
+                    webClient.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    webClient.Encoding = Encoding.UTF8;
+                    string aresult = webClient.UploadString(baseUrl, jsonParam.ToString());
                     LogDataFromNoah("Get Bespid By patient first and last name", "", "", 0, aresult);
 
 
