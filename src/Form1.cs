@@ -274,7 +274,6 @@ namespace NoahBSOtherEnd
             string bespid = string.Empty;
             if (IsBespidTobeUpdated(data, ref bespid))
             {
-                new PatientUpdate();
                 try
                 {
                     using (NoahBusinessIntegrationWebInterfaceClient client = GetWIClient())
@@ -319,7 +318,6 @@ namespace NoahBSOtherEnd
 
         private bool IsBespidTobeUpdated(string data, ref string bespid)
         {
-            bool ret = false;
             try
             {
                 if (bespids == null)
@@ -389,7 +387,7 @@ namespace NoahBSOtherEnd
             {
                 log4net.l.log.Error("Form1.IsBespidTobeUpdated: ", ex);
               }
-            return ret;
+            return false;
         }
 
         string GetElementData(XmlNode objNode, string ElementName, XmlNamespaceManager nameSpace)
@@ -402,7 +400,7 @@ namespace NoahBSOtherEnd
                     return node.InnerText;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             return string.Empty;
@@ -1127,14 +1125,12 @@ namespace NoahBSOtherEnd
                     bestext = bsform.Bestext;
                 }
 
-                byte[] str = null;
                 if (!string.IsNullOrEmpty(bestext))
                 {
-                    str = prtclient.PatientRecordTransfer(bestext);
-                    data = str;
+                    data = prtclient.PatientRecordTransfer(bestext);
 
                     var doc = new XmlDocument();
-                    var mstream = new MemoryStream(str);
+                    var mstream = new MemoryStream(data);
                     doc.Load(mstream);
                     LogDataToNoahImport(txtNoahLocation.Text, bestext, bestext, 1, doc.InnerXml);
                 }
