@@ -126,20 +126,19 @@ namespace NoahBSOtherEnd
         {
             using (MemoryStream memOutStream = new MemoryStream())
             {
-                // Level -1 selects the deflater's default compression level.
-                ICSharpCode.SharpZipLib.Zip.Compression.Deflater inf = new ICSharpCode.SharpZipLib.Zip.Compression.Deflater(-1);
-                inf.SetInput(s);
+                ICSharpCode.SharpZipLib.Zip.Compression.Deflater deflater = new ICSharpCode.SharpZipLib.Zip.Compression.Deflater(ICSharpCode.SharpZipLib.Zip.Compression.Deflater.DEFAULT_COMPRESSION);
+                deflater.SetInput(s);
                 // Finish must come before the loop; without it the deflater never reaches
                 // IsFinished and the final block is not written.
-                inf.Finish();
+                deflater.Finish();
 
                 const int scratchPad = 1024;
                 byte[] data = new byte[scratchPad];
 
                 // Output is drained 1024 bytes at a time; a zero-byte deflate stops the loop.
-                while (!inf.IsFinished)
+                while (!deflater.IsFinished)
                 {
-                    int read = inf.Deflate(data);
+                    int read = deflater.Deflate(data);
                     memOutStream.Write(data, 0, read);
                     if (read == 0)
                         break;
