@@ -771,12 +771,7 @@ namespace NoahBSOtherEnd
                                     {
                                         var ba = Convert.FromBase64String(str);
 
-                                        var oldimage = pictureBox1.Image;
-                                        pictureBox1.Image = Image.FromStream(new MemoryStream(ba));
-                                        if (oldimage != null)
-                                        {
-                                            oldimage.Dispose();
-                                        }
+                                        ShowImage(ba);
 
                                         if (!string.IsNullOrWhiteSpace(settingsform.savefilename))
                                         {
@@ -912,12 +907,7 @@ namespace NoahBSOtherEnd
                                     {
                                         var ba= Convert.FromBase64String(str);
 
-                                        var oldimage = pictureBox1.Image;
-                                        pictureBox1.Image = Image.FromStream(new MemoryStream(ba));
-                                        if (oldimage != null)
-                                        {
-                                            oldimage.Dispose();
-                                        }
+                                        ShowImage(ba);
 
                                         if (!string.IsNullOrWhiteSpace(settingsform.savefilename))
                                         {
@@ -986,12 +976,7 @@ namespace NoahBSOtherEnd
                             {
                                 var ba = Convert.FromBase64String(image);
 
-                                var oldimage = pictureBox1.Image;
-                                pictureBox1.Image = Image.FromStream(new MemoryStream(ba));
-                                if (oldimage != null)
-                                {
-                                    oldimage.Dispose();
-                                }
+                                ShowImage(ba);
 
                                 if (!string.IsNullOrWhiteSpace(settingsform.savefilename))
                                 {
@@ -1031,6 +1016,19 @@ namespace NoahBSOtherEnd
             {
                 log4net.l.log.Error("Form1.btnXml2Image_Click: ", ex);
                 LogDataToNoah("1", "1", "1", 1, ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Shows the image in the picture box; its stream stays open while it is shown, and the image shown before is disposed.
+        /// </summary>
+        private void ShowImage(byte[] imageBytes)
+        {
+            var oldimage = pictureBox1.Image;
+            pictureBox1.Image = Image.FromStream(new MemoryStream(imageBytes));
+            if (oldimage != null)
+            {
+                oldimage.Dispose();
             }
         }
 
